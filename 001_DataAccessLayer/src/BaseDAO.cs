@@ -1,0 +1,27 @@
+/*
+ * Each derived data class inherits one OLE DB connection to the Jet database file, opened in the
+ * constructor; an open failure propagates to the caller.
+ */
+using System;
+using System.Data.OleDb;
+namespace DataAccessLayer
+{
+    public class BaseDAO
+    {
+        protected OleDbConnection conn;
+        public BaseDAO()
+        {
+            try
+            {
+                string path = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=QLsach.mdb;";
+                conn = new OleDbConnection(path);
+				conn.Open();
+            }
+            catch (Exception)
+            {
+                throw;
+            }
+        }
+
+    }
+}
