@@ -28,19 +28,31 @@ namespace System.Data.OleDb
         public SqliteCommand SelectCommand { get; private set; }
         public int Fill(DataSet dataSet, string srcTable)
         {
-            // Each ? marker takes the parameter at its position, whatever that parameter's name.
-            string[] parts = SelectCommand.CommandText.Split('?');
-            SqliteCommand command = new SqliteCommand(parts[0], SelectCommand.Connection);
-            for (int i = 1; i < parts.Length; i++)
+            // A closed connection is opened for the fill and closed after it; an open one stays open.
+            bool wasClosed = SelectCommand.Connection.State == ConnectionState.Closed;
+            if (wasClosed)
+                SelectCommand.Connection.Open();
+            try
             {
-                command.CommandText += "?" + i + parts[i];
-                command.Parameters.AddWithValue("?" + i, SelectCommand.Parameters[i - 1].Value);
+                // Each ? marker takes the parameter at its position, whatever that parameter's name.
+                string[] parts = SelectCommand.CommandText.Split('?');
+                SqliteCommand command = new SqliteCommand(parts[0], SelectCommand.Connection);
+                for (int i = 1; i < parts.Length; i++)
+                {
+                    command.CommandText += "?" + i + parts[i];
+                    command.Parameters.AddWithValue("?" + i, SelectCommand.Parameters[i - 1].Value);
+                }
+                using (SqliteDataReader reader = command.ExecuteReader())
+                {
+                    DataTable table = dataSet.Tables.Add(srcTable);
+                    table.Load(reader);
+                    return table.Rows.Count;
+                }
             }
-            using (SqliteDataReader reader = command.ExecuteReader())
+            finally
             {
-                DataTable table = dataSet.Tables.Add(srcTable);
-                table.Load(reader);
-                return table.Rows.Count;
+                if (wasClosed)
+                    SelectCommand.Connection.Close();
             }
         }
     }

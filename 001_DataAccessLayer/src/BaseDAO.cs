@@ -1,6 +1,6 @@
 /*
  * Each derived data class inherits one OLE DB connection to the Jet database file, opened in the
- * constructor; an open failure propagates to the caller.
+ * constructor and closed again, so an open failure propagates to the caller; each Fill reopens it.
  */
 using System;
 using System.Data.OleDb;
@@ -16,6 +16,7 @@ namespace DataAccessLayer
                 string path = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=QLsach.mdb;";
                 conn = new OleDbConnection(path);
 				conn.Open();
+                conn.Close();
             }
             catch (Exception)
             {

@@ -1,5 +1,5 @@
 /*
- * Loads every row of the NHAXB table over the inherited open connection into a new DataSet, under
+ * Loads every row of the NHAXB table over the inherited connection into a new DataSet, under
  * a table named NHAXB.
  */
 using System.Data;

@@ -1,5 +1,5 @@
 /*
- * Reads the SACH table through the inherited open connection, either whole or filtered by
+ * Reads the SACH table through the inherited connection, either whole or filtered by
  * publisher code, each time into a new DataSet under a table named SACH.
  */
 using System;
