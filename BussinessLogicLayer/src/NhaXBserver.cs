@@ -16,7 +16,7 @@ namespace BussinessLogicLayer
             {
                 dao = new NXBDAO();
             }
-            catch (Exception err)
+            catch (Exception)
             {
                 // Bare throw keeps the original exception and stack trace for the caller.
                 throw;

@@ -17,7 +17,7 @@ namespace BussinessLogicLayer
             {
                 dao = new SachDAO();
             }
-            catch (Exception err)
+            catch (Exception)
             {
                 throw;
             }
