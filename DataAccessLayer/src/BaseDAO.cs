@@ -13,8 +13,7 @@ namespace DataAccessLayer
         {
             try
             {
-                string path = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=QLsach.mdb;";
-                conn = new OleDbConnection(path);
+                conn = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=QLsach.mdb;");
 				conn.Open();
                 conn.Close();
             }
